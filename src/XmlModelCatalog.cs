@@ -90,9 +90,9 @@ namespace IXVEVO.Manageability.Data
         /// </summary>
         public List<SoftPaq> GetSoftPaqs(string hpOsId)
         {
-            // contains() is a substring test, so an id that is part of a longer id also matches. A
-            // null id becomes '', which matches every Softpaq.
-            return ConvertNodes<SoftPaq>("descendant::Softpaq[contains(SupportedOS," + ToXPathLiteral(hpOsId) + ")]");
+            // contains() is a substring test on each SupportedOS element, so an id that is part of a
+            // longer id also matches. A null id becomes '', which matches every Softpaq that lists an OS.
+            return ConvertNodes<SoftPaq>("descendant::Softpaq[SupportedOS[contains(.," + ToXPathLiteral(hpOsId) + ")]]");
         }
 
         /// <summary>
@@ -155,7 +155,7 @@ namespace IXVEVO.Manageability.Data
         {
             // bool.ToString() gives "True"/"False", so ToLower is needed to match the lowercase
             // text in the XML.
-            return ConvertNodes<ProductModel>("descendant::ProductModel[./DPBCompliant='" + dpbCompliant.ToString().ToLower() + "' and contains(./SupportedOSID, " + ToXPathLiteral(osId) + ")]");
+            return ConvertNodes<ProductModel>("descendant::ProductModel[./DPBCompliant='" + dpbCompliant.ToString().ToLower() + "' and ./SupportedOSID[contains(., " + ToXPathLiteral(osId) + ")]]");
         }
     }
 }

@@ -82,6 +82,7 @@ namespace IXVEVO.Manageability.Data.Tests
             Assert.Equal(new[] { "en", "de" }, softPaq.SupportedLanguages);
             Assert.False(softPaq.SsmCompliant);
             Assert.Equal("SP1001", _catalog.GetSoftPaqs("W10-64").Single().Id);
+            Assert.Equal(new[] { "SP1001", "SP1002" }, _catalog.GetSoftPaqs("W11-64").Select(s => s.Id));
         }
 
         [Fact]

@@ -26,7 +26,7 @@ namespace IXVEVO.Manageability.Data.Entities
         public bool DpbCompliant { get; set; }
         /// <summary>
         /// Repeated SupportedOSID elements collect here. GetProductModels runs its contains() test
-        /// against this element.
+        /// against each of these elements.
         /// </summary>
         [XmlElement("SupportedOSID")]
         public List<string> SupportedOsIds { get; set; }

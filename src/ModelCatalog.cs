@@ -61,11 +61,10 @@ namespace IXVEVO.Manageability.Data
             }
         }
 
-        public List<ProductModel> GetProductModels(string productFamilyId)
+        public List<ProductModel> GetProductModels(string osId)
         {
-            // The argument is passed as the interface's osId, and dpbCompliant takes its default
-            // of true.
-            return _modelCatalog.GetProductModels(productFamilyId);
+            // dpbCompliant takes the interface's default of true.
+            return _modelCatalog.GetProductModels(osId);
         }
     }
 }

@@ -50,7 +50,7 @@ namespace IXVEVO.Manageability.Data
         /// The default of true must match IModelCatalog, because callers through the interface get
         /// the interface's default.
         /// </summary>
-        public List<ProductModel> GetProductModels(string productFamilyId, bool dpbCompliant = true)
+        public List<ProductModel> GetProductModels(string osId, bool dpbCompliant = true)
         {
             throw new NotImplementedException();
         }

@@ -119,7 +119,7 @@ namespace IXVEVO.Manageability.Data
                 return null;
             }
 
-            return foundXmlNodeList.Cast<XmlNode>().Select(node => IXVEVO.Common.Utilities.XML.Deserialize<T>(node.OuterXml)).ToList();
+            return foundXmlNodeList.Cast<XmlNode>().Select(node => XML.Deserialize<T>(node.OuterXml)).ToList();
         }
 
         /// <summary>

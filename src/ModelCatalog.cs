@@ -20,11 +20,11 @@ namespace IXVEVO.Manageability.Data
     /// </summary>
     public class ModelCatalog
     {
+        private IModelCatalog _modelCatalog;
         /// <summary>
         /// Set only by the SourceType constructor; it stays null when an IModelCatalog is passed in
         /// directly.
         /// </summary>
-        private IModelCatalog _modelCatalog;
         public string DataSource { get; set; }
 
         /// <summary>
